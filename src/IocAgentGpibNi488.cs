@@ -409,7 +409,7 @@ namespace Agilent.TMFramework.Connectivity
                 // Valid primary GPIB addresses are 0 to 30, so 31 is rejected.
                 if ((busAddress < 0) || (busAddress > 30)) // See NI-488 PG 2-16.
                 {
-                    errorMessageList.Add(String.Format(ResMgr.GetString("BusAddressOutOfRange"), busAddress));
+                    errorMessageList.Add(String.Format(ResMgr.GetString("BusAddressOutOfRange"), busAddress, 0, 30));
                 }
                 IocUtility.KeyValueExists(intfKey, "IopenTimeout", String.Empty, errorMessageList);
                 IocUtility.KeyValueExists(intfKey, "IrqLoopDelay", String.Empty, errorMessageList);
@@ -439,7 +439,7 @@ namespace Agilent.TMFramework.Connectivity
                         // Avoids burying a specific stored-value error under an unspecified one.
                         if (errorMessageList.Count == 0)
                         {
-                            errorMessageList.Add(String.Format(ResMgr.GetString("InterfaceUnspecifiedError"), validateResult.ToString()));
+                            errorMessageList.Add(String.Format(ResMgr.GetString("InterfaceUnspecifiedError"), "validate_interface_status", validateResult.ToString(), String.Empty));
                         }
                         break;
                 }                
@@ -470,7 +470,7 @@ namespace Agilent.TMFramework.Connectivity
                 // but keeps the entry valid.
                 if (info.VisaInterfaceId != visaIdFromBoardNumber)
                 {
-                    info.WarningReason = String.Format(ResMgr.GetString("InconsistentBoardNumberAndVisaInterfaceId"), infoGpibNi488.BoardNumber, visaIdFromBoardNumber, info.VisaInterfaceId);
+                    info.WarningReason = String.Format(ResMgr.GetString("InconsistentBoardNumberAndVisaInterfaceId"), infoGpibNi488.BoardNumber, info.VisaInterfaceId);
                     info.Warning = true;
                 }
             }

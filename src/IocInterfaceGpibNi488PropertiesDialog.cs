@@ -16,6 +16,18 @@ namespace Agilent.TMFramework.Connectivity
 			InitializeComponent();            
 		}
 
+		public IocInterfaceGpibNi488PropertiesDialog(	IocElement          element,
+														IocModel            model,
+														ApplicationServices services)
+													:base(	element,
+															model,
+															services)
+		{
+			InitializeComponent();
+
+			m_IocInterfaceGpibNi488 = (IocInterfaceGpibNi488)element;
+		}
+
 		public override void UpdatePropertiesDialog()
 		{
 			base.UpdatePropertiesDialog();
@@ -24,7 +36,7 @@ namespace Agilent.TMFramework.Connectivity
                 this.m_IocInterfaceGpibNi488.DeviceDiscoveryEnabled;
 
             String visaName = this.m_IocInterfaceGpibNi488.VisaInterfaceId;
-            this.FillAvailableVisaInterfaceIds(VisaInterfaceType.Gpib, 
+            this.FillAvailableVisaInterfaceIds(VisaInterfaceType.GPIB, 
                                                 this.m_visaNameComboBox, 
                                                 visaName);
 
@@ -33,7 +45,7 @@ namespace Agilent.TMFramework.Connectivity
             // into the address input control's Setup.
             System.Windows.Forms.ComboBox comboBox = new 
                 System.Windows.Forms.ComboBox();
-            this.FillAvailableSiclInterfaceIds(VisaInterfaceType.Gpib, 
+            this.FillAvailableSiclInterfaceIds(VisaInterfaceType.GPIB, 
                                                 comboBox, 
                                                 siclName);
             this.m_siclAddressInputControl.Setup(comboBox, 
@@ -41,7 +53,7 @@ namespace Agilent.TMFramework.Connectivity
                                                 this.m_IocModel);
             
             String logicalUnit = this.m_IocInterfaceGpibNi488.LogicalUnit;
-            this.FillAvailableLogicalUnits(VisaInterfaceType.Gpib, 
+            this.FillAvailableLogicalUnits(VisaInterfaceType.GPIB, 
                                             this.m_logicalUnitComboBox, 
                                             logicalUnit);
             
@@ -51,7 +63,7 @@ namespace Agilent.TMFramework.Connectivity
             String busAddress = 
                 this.m_IocInterfaceGpibNi488.BusAddress.ToString();
             String ownerHashKey = this.m_IocInterfaceGpibNi488.HashKey;
-            this.FillAvailablePrimaryAddresses(VisaInterfaceType.Gpib,
+            this.FillAvailablePrimaryAddresses(VisaInterfaceType.GPIB,
                 this.m_busAddressComboBox, 
                 busAddress,
                 ownerHashKey);		
