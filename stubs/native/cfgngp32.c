@@ -296,11 +296,18 @@ int delete_interface_entry(const char *intfSectionName, int valid_entry)
 	return rmdir(dirPath) == 0;
 }
 
+/* VALIDATE_ERROR where the section is missing or holds no board number. */
 int validate_interface_status(const char *intfSectionName)
 {
-	if (!section_exists(intfSectionName))
+	char text[64];
+	char *end;
+	long board;
+	if (!section_exists(intfSectionName) || !read_text(intfSectionName, "BoardNumber", text, sizeof text))
 		return VALIDATE_ERROR;
-	return board_present(read_int(intfSectionName, "BoardNumber", -1)) ? VALIDATE_OK : VALIDATE_CARD_MISSING;
+	board = strtol(text, &end, 10);
+	if (end == text || *end != '\0')
+		return VALIDATE_ERROR;
+	return board_present((int)board) ? VALIDATE_OK : VALIDATE_CARD_MISSING;
 }
 
 int auto_config(void)
