@@ -55,25 +55,14 @@ namespace GpibAgent.Tests
 			Assert.Equal(100, copy.IopenTimeout);
 			Assert.True(copy.StartWithRenTrue);
 
+			// A value still at its initial value counts as unset, even when set explicitly.
 			IocInterfaceGpibNi488 target = new IocInterfaceGpibNi488();
+			target.IopenTimeout = 5000;
 			target.IrqLoopDelay = 7;
 			target.MergeElement(element);
 			Assert.Equal(100, target.IopenTimeout);
 			Assert.Equal(7, target.IrqLoopDelay);
 			Assert.Equal(2, target.BoardNumber);
-			Assert.True(target.StartWithRenTrue);
-		}
-
-		[Fact]
-		public void MergeTakesOverAValueStillAtItsInitialValue()
-		{
-			IocInterfaceGpibNi488 target = new IocInterfaceGpibNi488();
-			target.IopenTimeout = 5000;
-			target.StartWithRenTrue = true;
-			IocInterfaceGpibNi488 source = new IocInterfaceGpibNi488();
-			source.IopenTimeout = 300;
-			target.MergeElement(source);
-			Assert.Equal(300, target.IopenTimeout);
 			Assert.True(target.StartWithRenTrue);
 		}
 
