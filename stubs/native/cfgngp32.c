@@ -145,10 +145,9 @@ static int present_boards(int *boards)
 			list++;
 			continue;
 		}
+		long board = strtol(list, &end, 10);
 		if (count < MAX_BOARDS)
-			boards[count++] = (int)strtol(list, &end, 10);
-		else
-			strtol(list, &end, 10);
+			boards[count++] = (int)board;
 		list = end;
 	}
 	return count;
@@ -158,15 +157,20 @@ static int present_boards(int *boards)
 static int unconfigured_boards(int *boards)
 {
 	static char names[256][256];
+	int sectionBoards[256];
 	int present[MAX_BOARDS];
 	int sections = list_sections(names, 256);
 	int presentCount = present_boards(present);
 	int count = 0, board, i;
+	if (sections > 256)
+		sections = 256;
+	for (i = 0; i < sections; i++)
+		sectionBoards[i] = read_int(names[i], "BoardNumber", -1);
 	for (board = 0; board < presentCount; board++)
 	{
 		int used = 0;
-		for (i = 0; i < sections && i < 256; i++)
-			used |= read_int(names[i], "BoardNumber", -1) == present[board];
+		for (i = 0; i < sections; i++)
+			used |= sectionBoards[i] == present[board];
 		for (i = 0; i < count; i++)
 			used |= boards[i] == present[board];
 		if (!used)
