@@ -686,9 +686,8 @@ namespace Agilent.TMFramework.Connectivity
                 if (m_IopenTimeout == s_IopenTimeout_InitialValue) m_IopenTimeout = info.m_IopenTimeout;
                 if (m_IrqLoopDelay == s_IrqLoopDelay_InitialValue) m_IrqLoopDelay = info.m_IrqLoopDelay;
                 if (m_IcloseDelay == s_IcloseDelay_InitialValue) m_IcloseDelay = info.m_IcloseDelay;
-                // Assigns the field directly, so MainBoardNumber and Agilent488BoardNumber in the
-                // base keep their own merged values.
-                if (m_BoardNumber == s_BoardNumber_InitialValue) m_BoardNumber = info.m_BoardNumber;
+                // Through the property, so MainBoardNumber and Agilent488BoardNumber stay in step.
+                if (m_BoardNumber == s_BoardNumber_InitialValue) BoardNumber = info.m_BoardNumber;
                 // OR-merge: once either side is true the result stays true.
                 m_StartWithRenTrue |= info.m_StartWithRenTrue;
             }

@@ -64,6 +64,14 @@ namespace GpibAgent.Tests
 			Assert.Equal(7, target.IrqLoopDelay);
 			Assert.Equal(2, target.BoardNumber);
 			Assert.True(target.StartWithRenTrue);
+
+			// A board set to 0 is taken as unset too, and the merged number reaches the base's copies.
+			IocInterfaceGpibNi488 board0 = new IocInterfaceGpibNi488();
+			board0.BoardNumber = 0;
+			board0.MergeElement(element);
+			Assert.Equal(2, board0.BoardNumber);
+			Assert.Equal(2, board0.MainBoardNumber);
+			Assert.Equal(2, board0.Agilent488BoardNumber);
 		}
 
 		[Fact]
