@@ -292,8 +292,7 @@ namespace Agilent.TMFramework.Connectivity
         /// </summary>
         public static string GetSelectionEntry()
         {
-            String selectionEntry = ResMgr.GetString("InterfaceSelectionEntry");
-            return selectionEntry;
+            return ResMgr.GetString("InterfaceSelectionEntry");
         }
 
         /// <summary>
@@ -301,8 +300,7 @@ namespace Agilent.TMFramework.Connectivity
         /// </summary>
         public static string GetDescriptionText()
         {
-            String descriptionText = ResMgr.GetString("InterfaceDescriptionText");
-            return descriptionText;
+            return ResMgr.GetString("InterfaceDescriptionText");
         }
 
         #endregion Get*Text Methods
@@ -347,7 +345,7 @@ namespace Agilent.TMFramework.Connectivity
             {
                 info = new IocInterfaceInstanceSelection();
                 info.InterfaceIndex = intfIndex;
-                string uniqueID = ((IocInterfaceGpibNi488)intfInfo).BoardNumber.ToString();
+                string uniqueID = intfInfo.BoardNumber.ToString();
                 info.SelectionEntry = GetInstanceSelectionEntry(uniqueID);
                 info.DescriptionText = GetInstanceDescriptionText(uniqueID);
             }
@@ -356,14 +354,12 @@ namespace Agilent.TMFramework.Connectivity
 
         private static string GetInstanceSelectionEntry(string uniqueId)
         {
-            String selectionEntry = String.Format(ResMgr.GetString("InstanceSelectionEntry"), uniqueId);
-            return selectionEntry;
+            return String.Format(ResMgr.GetString("InstanceSelectionEntry"), uniqueId);
         }
 
         private static string GetInstanceDescriptionText(string uniqueId)
         {
-            String descriptionText = String.Format(ResMgr.GetString("InstanceDescriptionText"), uniqueId);
-            return descriptionText;
+            return String.Format(ResMgr.GetString("InstanceDescriptionText"), uniqueId);
         }
 
         /// <summary>
@@ -459,7 +455,7 @@ namespace Agilent.TMFramework.Connectivity
             IntfEntryStruct siclInfo = new IntfEntryStruct();
             int validInfo = ReadInterfaceEntryRaw(intfSectionName, ref siclInfo);
             IocInterfaceGpibNi488 infoGpibNi488 = ConvertToIocInterfaceGpibNi488(siclInfo);
-            info = (IocInterface)infoGpibNi488;
+            info = infoGpibNi488;
             info.Valid = validInfo > 0 ? true : false;
             if (info.Valid)
             {

@@ -285,8 +285,7 @@ namespace Agilent.TMFramework.Connectivity
 			string title = ResMgr.GetString("ViewTitle");
 			title       = string.Format(title, m_IocInterfaceGpibNi488.DisplayName);
 			ViewTitle   = title;
-			string desc = ResMgr.GetString("InterfaceDescriptionText");
-			ViewDescription = desc;
+			ViewDescription = ResMgr.GetString("InterfaceDescriptionText");
 
 			m_autoDiscoverControl.AutoDiscover      = m_IocInterfaceGpibNi488.DeviceDiscoveryEnabled;
 			m_visaNameTextBox.Text                  = m_IocInterfaceGpibNi488.VisaInterfaceId;
